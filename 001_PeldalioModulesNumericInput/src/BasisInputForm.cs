@@ -165,11 +165,11 @@ namespace Peldalio.Modules.NumericInput
 			{// Changes formated according to screen size
 				// The keypad takes all the height left below the bottom spacer label, which is the
 				// last control docked to the top.
-				cskMain.Height = this.Height - this.lblAirBottom.Top - this.lblAirBottom.Height;
+				cskMain.Height = this.ClientSize.Height - this.lblAirBottom.Top - this.lblAirBottom.Height;
 				// The keypad is a 5-column by 3-row grid. The integer division already truncates,
 				// so Floor changes nothing. For example, a width of 240 gives columns of 48, and a
 				// keypad height of 102 gives rows of 34.
-				Int16 ColWidth = Convert.ToInt16( Math.Floor( (decimal)(this.Width / 5) ) );
+				Int16 ColWidth = Convert.ToInt16( Math.Floor( (decimal)(this.ClientSize.Width / 5) ) );
 				Int16 RowHeight = Convert.ToInt16( Math.Floor( (decimal)(cskMain.Height / 3) ) );
 				Int32 RowHeight_px = Dpi.Convert( RowHeight );
 				Font NormalFont, SmallFont;

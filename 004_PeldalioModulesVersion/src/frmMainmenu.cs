@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Microsoft.WindowsMobile.Status;
 using Peldalio.Modules.Skin;
 
 namespace Peldalio.Modules.Version {
