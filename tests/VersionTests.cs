@@ -54,6 +54,7 @@ namespace Peldalio.Modules.Tests
 		public VersionTests(Portal portal)
 		{
 			_portal = portal;
+			Directory.CreateDirectory(Downloads);
 			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", portal.Port);
 			S.CurrentSkin = S.ColorForeground.Blue;
 			Cache.ApplicationID = "MyApp";
