@@ -47,13 +47,11 @@ namespace Peldalio.Modules.Tests
 	public class VersionTests : IClassFixture<Portal>, IDisposable
 	{
 		private const string Downloads = "\\Application Data\\Fendalix Industries\\";
-		private readonly Portal _portal;
 		private readonly Form _owner = new Form();
 		private readonly frmAbout _about = new frmAbout();
 
 		public VersionTests(Portal portal)
 		{
-			_portal = portal;
 			Directory.CreateDirectory(Downloads);
 			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", portal.Port);
 			S.CurrentSkin = S.ColorForeground.Blue;

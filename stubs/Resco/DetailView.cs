@@ -275,8 +275,9 @@ namespace Resco.Controls.DetailView
 				if (item.LabelAutoHeight)
 					height = Math.Max(height, (int)Math.Ceiling(g.MeasureString(item.Label, font, width).Height));
 				Rectangle row = new Rectangle(0, y, width, height);
-				if (Or(item.LabelBackColor, Color.Empty) != Color.Empty)
-					using (Brush back = new SolidBrush(item.LabelBackColor))
+				Color rowBack = Or(item.LabelBackColor, Color.Empty);
+				if (!rowBack.IsEmpty)
+					using (Brush back = new SolidBrush(rowBack))
 						g.FillRectangle(back, row);
 				StringFormat format = new StringFormat();
 				format.Alignment = item.LabelAlignment == HorizontalAlignment.Center ? StringAlignment.Center
