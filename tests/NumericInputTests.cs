@@ -159,7 +159,6 @@ namespace Peldalio.Modules.Tests
 			Assert.Equal(new Rectangle(col * 3, 0, col * 2, row), KeyAt(12).Bounds);
 
 			Show("", 0, BasisInputForm.KeyboardType.Clear_Backspace);
-			_screen.ClientSize = new Size(240, 310);
 			row = Keypad.Height / 3;
 			Assert.Equal(new Rectangle(0, 0, col * 2, row), KeyAt(10).Bounds);
 			Assert.Equal(new Rectangle(_screen.Width + 1, 0, 0, 0), KeyAt(11).Bounds);

@@ -121,6 +121,7 @@ namespace Peldalio.Modules.NumericInput
 			this.lblInfotext_below.Height = Dpi.Convert( HeightOfBottomText );
 
 			SetColor();
+			ResizeMe();
 			// The form is shown first, then the input mode is set and the box is focused, so the
 			// focus handler runs on a visible form.
 			this.Show();
