@@ -129,14 +129,18 @@ namespace Peldalio.Modules.Tests
 		{
 			AdvancedList list = List(13);
 			S.ApplySkin2templateMenu(list, 3, 4, 5);
-			foreach (int i in new[] { 0, 5, 6 })
+			foreach (int i in new[] { 0, 5, 6, 7, 8 })
 				Assert.Equal(new[] { Color.Black, Color.White }, new[] { list.Templates[i].BackColor, list.Templates[i].ForeColor });
-			Assert.Equal(Color.Black, list.Templates[7].BackColor);
-			Assert.Equal(Color.White, list.Templates[8].ForeColor);
 			Assert.Equal(new[] { Color.DarkBlue, Color.White }, new[] { list.Templates[11].BackColor, list.Templates[11].ForeColor });
 			Assert.Equal(new[] { Color.Black, Color.FromArgb(150, 0xc0, 0xff) }, new[] { list.Templates[12].BackColor, list.Templates[12].ForeColor });
 			Assert.Equal(Color.FromArgb(0, 90, 160), list.Templates[4].BackColor);
 			Assert.Throws<ArgumentOutOfRangeException>(() => S.ApplySkin2templateMenu(List(12), 1, 2));
+			// Selected 7 and 8 get the plain colours too; on White these differ from the white text
+			// on the accent that a selected row has.
+			S.BackgroundColor = S.ColorBackground.White;
+			S.ApplySkin2templateMenu(list, 3, 7, 8);
+			foreach (int i in new[] { 7, 8 })
+				Assert.Equal(new[] { Color.White, Color.Black }, new[] { list.Templates[i].BackColor, list.Templates[i].ForeColor });
 		}
 
 		[Fact]

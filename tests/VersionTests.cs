@@ -189,27 +189,54 @@ namespace Peldalio.Modules.Tests
 			Assert.Equal(size, Ui.Get<ProgressBar>(updater, "pbProgress").Value);
 		}
 
-		[Fact]
-		public void V5_BackAbortsTheDownload()
+		/// <summary>
+		/// A portal that sends the first 2 kb of a 1 MB CAB, then nothing, or closes the connection.
+		/// </summary>
+		private static TcpListener CutPortal(bool close)
 		{
-			// A portal that sends the first 2 kb of a 1 MB CAB, then nothing.
-			TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
-			slow.Start();
-			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)slow.LocalEndpoint).Port);
-			slow.BeginAcceptTcpClient(result =>
+			TcpListener portal = new TcpListener(IPAddress.Loopback, 0);
+			portal.Start();
+			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)portal.LocalEndpoint).Port);
+			portal.BeginAcceptTcpClient(result =>
 			{
-				NetworkStream stream = slow.EndAcceptTcpClient(result).GetStream();
+				TcpClient client = portal.EndAcceptTcpClient(result);
+				NetworkStream stream = client.GetStream();
 				stream.Read(new byte[4096], 0, 4096);
 				byte[] head = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 1048576\r\n\r\n");
 				stream.Write(head, 0, head.Length);
 				stream.Write(new byte[2048], 0, 2048);
+				if (close)
+					client.Close();
 			}, null);
-			Form menu = new Form();
+			return portal;
+		}
+
+		private static frmUpdater Updater(Form menu)
+		{
 			menu.Show();
 			frmUpdater updater = new frmUpdater();
 			updater.Owner = menu;
 			menu.Hide();
 			updater.Show("http://www.updateportal.example/CABS/MyApp.CAB");
+			return updater;
+		}
+
+		[Fact]
+		public void V5_BackAbortsTheDownload()
+		{
+			// Back before the download starts: it never starts.
+			TcpListener idle = new TcpListener(IPAddress.Loopback, 0);
+			idle.Start();
+			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)idle.LocalEndpoint).Port);
+			Ui.Menu(Updater(new Form()), "mnuLeft");
+			Stopwatch watch = Stopwatch.StartNew();
+			Ui.Pump(() => watch.ElapsedMilliseconds > 500);
+			Assert.False(idle.Pending());
+			idle.Stop();
+
+			TcpListener slow = CutPortal(false);
+			Form menu = new Form();
+			frmUpdater updater = Updater(menu);
 			Label progress = Ui.Get<Label>(updater, "lblDataUpdated");
 			Assert.True(Ui.Pump(() => progress.Text == "2kb / 1024kb"));
 			Ui.Menu(updater, "mnuLeft");
@@ -217,6 +244,15 @@ namespace Peldalio.Modules.Tests
 			Assert.True(updater.IsDisposed);
 			Assert.Equal(2048, new FileInfo(Downloads + "Download.CAB").Length);
 			slow.Stop();
+		}
+
+		[Fact]
+		public void V5_DownloadCutShortFails()
+		{
+			TcpListener portal = CutPortal(true);
+			frmUpdater updater = Updater(new Form());
+			Assert.True(Ui.Pump(() => Ui.Get<Label>(updater, "lblStatus").Text == "Download failed"));
+			portal.Stop();
 		}
 
 		[Fact]

@@ -105,7 +105,7 @@ namespace Peldalio.Modules.NumericInput
 			// A MaxLength below 1 means no limit. InsertChar relies on the same rule, so keep both
 			// in step.
 			if ( MaxLength < 1 )
-				this.txtAmount.MaxLength = -1;
+				this.txtAmount.MaxLength = 0;
 			else
 				this.txtAmount.MaxLength = MaxLength;
 			this._keyboardtype = KeyboardLayout;
@@ -599,6 +599,7 @@ namespace Peldalio.Modules.NumericInput
 			keyDescriptor10.Bounds = new System.Drawing.Rectangle(0, 0, 0, 0);
 			keyDescriptor10.ForeColor = System.Drawing.Color.White;
 			keyDescriptor10.GradientBackColor = new Resco.Controls.Keyboard.GradientColor(System.Drawing.Color.LightGray, System.Drawing.Color.DarkGray, Resco.Controls.Keyboard.FillDirection.ForwardDiagonal);
+			keyDescriptor10.IsFunctionKey = true;
 			keyDescriptor10.KeyText = "Period";
 			keyDescriptor10.KeyValueSource = Resco.Controls.Keyboard.KeyDescriptor.KeyDataSource.Text;
 			keyDescriptor10.Name = "KeyDescriptor.";

@@ -64,6 +64,7 @@ namespace Peldalio.Modules.Help
             // Removes the placeholder items from InitializeComponent as well as those of an
             // earlier call.
             this.dviInfoText.Items.Clear();
+            _prevItemIndex = -1;
             if (_manual.isEnglish)
             {
                 this.mnuLeft.Text = "Close Help";

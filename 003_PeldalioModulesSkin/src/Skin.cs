@@ -170,6 +170,8 @@ namespace Peldalio.Modules.Skin
             List.Templates[6].BackColor = Skin.GetBackgroundColor();
             List.Templates[6].ForeColor = Skin.GetTextColor();
             List.Templates[7].BackColor = Skin.GetBackgroundColor();
+            List.Templates[7].ForeColor = Skin.GetTextColor();
+            List.Templates[8].BackColor = Skin.GetBackgroundColor();
             List.Templates[8].ForeColor = Skin.GetTextColor();
             // Template 11 gets the darker accent shade behind the normal text colour. Template 12
             // gets the light accent shade as text on the plain background.

@@ -33,14 +33,15 @@ namespace Peldalio.Modules.Version
 		private int _pbVal;
 		public void UpdateProgressValue(object sender,System.EventArgs e)
 		{
-			this.pbProgress.Value = _pbVal;
+			this.pbProgress.Value = Math.Min(_pbVal, this.pbProgress.Maximum);
 			Application.DoEvents();
 		}
 
 		private int _maxVal;
 		public void SetProgressMax(object sender,System.EventArgs e)
 		{
-			this.pbProgress.Maximum = _maxVal;
+			// A response without a content length gives -1: the bar then has no maximum to fill.
+			this.pbProgress.Maximum = Math.Max(_maxVal, 0);
 			Application.DoEvents();
 		}
 
@@ -93,9 +94,14 @@ namespace Peldalio.Modules.Version
 			{
 				_webResponse = (HttpWebResponse)_webReq.EndGetResponse(res); 
 			}
-			catch(WebException) 
+			catch(WebException ex) 
 			{
-				// User cancelled it.
+				// User cancelled it; any other error is shown.
+				if (ex.Status != WebExceptionStatus.RequestCanceled)
+				{
+					_webResponse = (HttpWebResponse)ex.Response;
+					DownloadFailed();
+				}
 				return;
 			}
 			// We are connected, now read the data in
@@ -133,14 +139,45 @@ namespace Peldalio.Modules.Version
 					}
 					else
 					{
-						// We're done, close up the file.
+						// We're done, close up the file. A download cut short fails.
+						if (_pbVal < _maxVal)
+							throw new IOException("The download ended early");
 						_fs.Close();
 						_fs = null;
+						_webResponse.Close();
 						Invoke(new EventHandler(AllDone));
 					}			
 				}
 			} 
-			catch {}
+			catch
+			{
+				// After Back the file is already closed and nothing is shown.
+				if (_fs != null)
+					DownloadFailed();
+			}
+		}
+
+		private void DownloadFailed()
+		{
+			if (_fs != null)
+			{
+				_fs.Close();
+				_fs = null;
+			}
+			if (_webResponse != null)
+			{
+				_webResponse.Close();
+			}
+			// Write message bilingvually
+			if (Cache.Language == Cache.LanguageSelection.English)
+			{
+				_Status = "Download failed";
+			}
+			else
+			{   // Norwegian default
+				_Status = "Nedlasting feilet";
+			}
+			lblStatus.Invoke(new EventHandler(SetStatus));
 		}
 
 		private string GetFilename()
@@ -253,6 +290,7 @@ namespace Peldalio.Modules.Version
 		#region "Events"
 		private void mnuLeft_Click(object sender, System.EventArgs e)
 		{	// Abort update
+			tmrStartup.Enabled = false;
 			if (_webReq != null)
 			{
 				_webReq.Abort();

@@ -99,7 +99,6 @@ namespace Resco.Controls.DetailView
 		{
 			base.ClearItems();
 			_owner.ItemsChanged();
-			_owner.RaisePageChangedOnClear();
 		}
 	}
 
@@ -193,15 +192,6 @@ namespace Resco.Controls.DetailView
 			_currentPageIndex = 0;
 			_selectedItem = null;
 			Invalidate();
-		}
-
-		/// <summary>
-		/// Clearing the items leaves no page shown, which is a page change.
-		/// </summary>
-		internal void RaisePageChangedOnClear()
-		{
-			if (PageChanged != null)
-				PageChanged(this, EventArgs.Empty);
 		}
 
 		internal void ShowPage(Page page)

@@ -1,7 +1,7 @@
 // Stand-in for Resco's CustomKeyboard control (the vendor's library can't be had here), written
 // from its callers. It holds its layouts and key descriptors and draws the keys of the active
-// layout. A click on a key types the key's text into the focused text box when the key has a
-// Keys value, then raises KeyboardKeyUp. The control never takes the focus itself.
+// layout. A click on a key types the key's text into the focused text box unless it is a
+// function key, then raises KeyboardKeyUp. The control never takes the focus itself.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -122,7 +122,7 @@ namespace Resco.Controls.Keyboard
 			Invalidate();
 			if (!released)
 				return;
-			if (key.Keys != Keys.None)
+			if (!key.IsFunctionKey)
 				TypeKey(key);
 			if (KeyboardKeyUp != null)
 				KeyboardKeyUp(this, new KeyPressedEventArgs(key));
