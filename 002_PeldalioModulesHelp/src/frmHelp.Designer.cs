@@ -31,7 +31,7 @@ namespace Peldalio.Modules.Help
         private Resco.Controls.DetailView.Item gen_info3;
         private Resco.Controls.DetailView.Item gen_info4;
         private Resco.Controls.DetailView.ItemPageBreak Locations;
-        private Resco.Controls.DetailView.Item itemX1;
+        private Resco.Controls.DetailView.Item cid_heading;
         private Resco.Controls.DetailView.Item cid_general;
         private Resco.Controls.DetailView.Item cid_info2;
         private Resco.Controls.DetailView.Item cid_info3;
@@ -65,7 +65,7 @@ namespace Peldalio.Modules.Help
             this.gen_info3 = new Resco.Controls.DetailView.Item();
             this.gen_info4 = new Resco.Controls.DetailView.Item();
             this.Locations = new Resco.Controls.DetailView.ItemPageBreak();
-            this.itemX1 = new Resco.Controls.DetailView.Item();
+            this.cid_heading = new Resco.Controls.DetailView.Item();
             this.cid_general = new Resco.Controls.DetailView.Item();
             this.cid_info2 = new Resco.Controls.DetailView.Item();
             this.cid_info3 = new Resco.Controls.DetailView.Item();
@@ -109,7 +109,7 @@ namespace Peldalio.Modules.Help
             this.dviInfoText.Items.Add(this.gen_info3);
             this.dviInfoText.Items.Add(this.gen_info4);
             this.dviInfoText.Items.Add(this.Locations);
-            this.dviInfoText.Items.Add(this.itemX1);
+            this.dviInfoText.Items.Add(this.cid_heading);
             this.dviInfoText.Items.Add(this.cid_general);
             this.dviInfoText.Items.Add(this.cid_info2);
             this.dviInfoText.Items.Add(this.cid_info3);
@@ -202,17 +202,17 @@ namespace Peldalio.Modules.Help
             this.Locations.Name = "Locations";
             this.Locations.Text = "Lokasjoner";
             // 
-            // itemX1
+            // cid_heading
             // 
-            this.itemX1.ItemBorder = Resco.Controls.DetailView.ItemBorder.None;
-            this.itemX1.LabelHeight = 0;
-            this.itemX1.Name = "itemX1";
-            this.itemX1.Style = Resco.Controls.DetailView.RescoItemStyle.Flat;
-            this.itemX1.Text = "Basestasjon / CellID";
-            this.itemX1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.itemX1.TextBackColor = System.Drawing.Color.Black;
-            this.itemX1.TextFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.itemX1.TextForeColor = System.Drawing.Color.White;
+            this.cid_heading.ItemBorder = Resco.Controls.DetailView.ItemBorder.None;
+            this.cid_heading.LabelHeight = 0;
+            this.cid_heading.Name = "cid_heading";
+            this.cid_heading.Style = Resco.Controls.DetailView.RescoItemStyle.Flat;
+            this.cid_heading.Text = "Basestasjon / CellID";
+            this.cid_heading.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.cid_heading.TextBackColor = System.Drawing.Color.Black;
+            this.cid_heading.TextFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.cid_heading.TextForeColor = System.Drawing.Color.White;
             // 
             // cid_general
             // 

@@ -106,7 +106,7 @@ namespace Peldalio.Modules.Version
             this.lnkPeldalioSeries.TabIndex = 5;
             this.lnkPeldalioSeries.Text = "www.product-home.example";
             this.lnkPeldalioSeries.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.lnkPeldalioSeries.Click += new System.EventHandler(this.linkLabel1_Click);
+            this.lnkPeldalioSeries.Click += new System.EventHandler(this.lnkPeldalioSeries_Click);
             // 
             // frmAbout
             // 

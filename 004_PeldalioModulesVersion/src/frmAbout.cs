@@ -70,7 +70,7 @@ namespace Peldalio.Modules.Version
             c.ManualVersionCheckMenu_show(this); // check for new version...
         }
 
-        private void linkLabel1_Click(object sender, EventArgs e)
+        private void lnkPeldalioSeries_Click(object sender, EventArgs e)
         {            
             // Cerate message bilingvually
             if (Cache.Language == Cache.LanguageSelection.English)

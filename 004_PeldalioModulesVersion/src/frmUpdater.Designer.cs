@@ -101,7 +101,7 @@ namespace Peldalio.Modules.Version
             this.ForeColor = System.Drawing.Color.White;
             this.Menu = this.mainMenu1;
             this.Name = "frmUpdater";
-            this.Resize += new System.EventHandler(this.frmDownloader_Resize);
+            this.Resize += new System.EventHandler(this.frmUpdater_Resize);
             this.ResumeLayout(false);
         }
     }

@@ -47,16 +47,14 @@ namespace Peldalio.Modules.Version
 
 		private void SetDataUpdated(object sender,System.EventArgs e)
 		{			
-            string Txt = GetAsKb(_pbVal) + "kb / " + GetAsKb(_maxVal) + "kb";
-            this.lblDataUpdated.Text = Txt;
+            this.lblDataUpdated.Text = GetAsKb(_pbVal) + "kb / " + GetAsKb(_maxVal) + "kb";
 			Application.DoEvents();
 		}
 
 		private string GetAsKb(int SizeInBytes)
 		{
-			int SizeInMb = (int) (SizeInBytes / (1024.0));
-			string Txt = SizeInMb.ToString();
-			return Txt;
+			int SizeInKb = (int) (SizeInBytes / (1024.0));
+			return SizeInKb.ToString();
 		}
 
 		// Imports for IO control
@@ -224,7 +222,7 @@ namespace Peldalio.Modules.Version
 			Application.Exit();
 		}
 
-		private void frmDownloader_Resize(object sender,System.EventArgs e)
+		private void frmUpdater_Resize(object sender,System.EventArgs e)
 		{
             // Display status in middle of screen
             this.pbProgress.Left = 0;
