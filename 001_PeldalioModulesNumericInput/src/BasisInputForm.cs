@@ -87,7 +87,7 @@ namespace Peldalio.Modules.NumericInput
 		public BasisInputForm()
 		{
 			this.InitializeComponent();
-			Dpi.Set((Form)this);
+			Dpi.Set(this);
 		}
 
 		/// <summary>

@@ -99,11 +99,10 @@ namespace Peldalio.Modules.Skin
                 // equals the first gradient stop, for example (0, 90, 160) for Blue.
                 templates[num].BackColor = templates[num].GradientBackColor.StartColor;
                 templates[num].ForeColor = Color.White;
-                Skin.StyleType currentStyle = Skin.CurrentStyle;
                 // Flat2 and Raised both draw a vertical gradient. They differ only in that Flat2
                 // then clears the two middle stops to Color.Transparent. Flat turns the gradient
                 // off and shows only the solid BackColor set above.
-                if (currentStyle == Skin.StyleType.Flat2 || currentStyle == Skin.StyleType.Raised)
+                if (Skin.CurrentStyle == Skin.StyleType.Flat2 || Skin.CurrentStyle == Skin.StyleType.Raised)
                 {
                     templates[num].GradientBackColor.FillDirection = FillDirection.Vertical;
                     templates[num].UseGradient = true;
