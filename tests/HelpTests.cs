@@ -56,7 +56,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void H1_ShowBuildsARowPerItemAndABreakPerPage()
+		public void ShowBuildsARowPerItemAndABreakPerPage()
 		{
 			_help.Show(Manual(true, 3));
 			Assert.True(_help.Visible);
@@ -84,7 +84,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void H1_ShownAgainWithAOnePageNorwegianManual()
+		public void ShownAgainWithAOnePageNorwegianManual()
 		{
 			_help.Show(Manual(true, 3));
 			Ui.Key(View, Keys.Right);
@@ -100,7 +100,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void H2_PagingWrapsRoundBothEnds()
+		public void PagingWrapsRoundBothEnds()
 		{
 			_help.Show(Manual(true, 3));
 			Ui.Menu(_help, "mnuRight");
@@ -117,7 +117,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void H3_UpAndDownMoveTheHighlightWithinThePage()
+		public void UpAndDownMoveTheHighlightWithinThePage()
 		{
 			_help.Show(Manual(true, 3));
 			Ui.Key(View, Keys.Up);
@@ -136,7 +136,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void H3_ColoursComeBackWhenThePageChanges()
+		public void ColoursComeBackWhenThePageChanges()
 		{
 			_help.Show(Manual(true, 3));
 			Ui.Key(View, Keys.Down);
@@ -157,7 +157,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void H4_CloseHelpShowsTheOwnerAgain()
+		public void CloseHelpShowsTheOwnerAgain()
 		{
 			_owner.Show();
 			_owner.Hide();

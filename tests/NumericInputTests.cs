@@ -70,7 +70,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N1_ShowFillsTheScreen()
+		public void ShowFillsTheScreen()
 		{
 			Show("42", 6);
 			Assert.True(_screen.Visible);
@@ -92,7 +92,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N2_MenusAndEnterReachTheScreen()
+		public void MenusAndEnterReachTheScreen()
 		{
 			Show("1", 0);
 			Ui.Menu(_screen, "mnuLeft");
@@ -103,7 +103,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N3_KeypadEditsTheNumber()
+		public void KeypadEditsTheNumber()
 		{
 			Show("", 0);
 			Press("1", "2", ".", "5", "BCKSPC");
@@ -113,7 +113,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N3_PeriodGoesInAtTheCaretWithinMaxLength()
+		public void PeriodGoesInAtTheCaretWithinMaxLength()
 		{
 			Show("123", 5);
 			_screen.Box.SelectionStart = 2;
@@ -128,7 +128,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N3_BackspaceAtTheStartAndWithAllSelected()
+		public void BackspaceAtTheStartAndWithAllSelected()
 		{
 			Show("123", 0);
 			_screen.Box.SelectionStart = 0;
@@ -146,7 +146,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N4_KeypadLaidOutInAGrid()
+		public void KeypadLaidOutInAGrid()
 		{
 			Show("", 0);
 			int col = _screen.ClientSize.Width / 5;
@@ -169,7 +169,7 @@ namespace Peldalio.Modules.Tests
 		[InlineData(40, 28F, 14F)]
 		[InlineData(25, 12F, 8F)]
 		[InlineData(15, 8F, 7F)]
-		public void N4_FontsFollowTheRowHeight(int rowHeight, float digitSize, float functionSize)
+		public void FontsFollowTheRowHeight(int rowHeight, float digitSize, float functionSize)
 		{
 			Show("", 0);
 			int keypadTop = _screen.ClientSize.Height - Keypad.Height;
@@ -180,7 +180,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N5_FocusShowsTheKeypadAndHidesTheInputPanel()
+		public void FocusShowsTheKeypadAndHidesTheInputPanel()
 		{
 			InputPanel panel = new InputPanel();
 			panel.Enabled = true;
@@ -197,7 +197,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void N6_BottomTextInThreeColourings()
+		public void BottomTextInThreeColourings()
 		{
 			Show("", 0);
 			Label below = Ui.Get<Label>(_screen, "lblInfotext_below");

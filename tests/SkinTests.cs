@@ -35,7 +35,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void S1_ColoursFollowSkinAndBackground()
+		public void ColoursFollowSkinAndBackground()
 		{
 			S.CurrentSkin = S.ColorForeground.Green;
 			S.BackgroundColor = S.ColorBackground.White;
@@ -55,7 +55,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void S1_SkinOutsideTheEnumFallsBack()
+		public void SkinOutsideTheEnumFallsBack()
 		{
 			S.CurrentSkin = (S.ColorForeground)7;
 			Assert.Equal(Color.DarkGray, S.DarkColor());
@@ -70,7 +70,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void S2_LabelColours()
+		public void LabelColours()
 		{
 			S.CurrentSkin = S.ColorForeground.Gray;
 			S.BackgroundColor = S.ColorBackground.White;
@@ -90,7 +90,7 @@ namespace Peldalio.Modules.Tests
 		[InlineData(S.StyleType.Flat2, true)]
 		[InlineData(S.StyleType.Raised, true)]
 		[InlineData(S.StyleType.Flat, false)]
-		public void S3_TemplatesBySkinAndStyle(S.StyleType style, bool gradient)
+		public void TemplatesBySkinAndStyle(S.StyleType style, bool gradient)
 		{
 			S.CurrentStyle = style;
 			AdvancedList list = List(3);
@@ -113,7 +113,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void S3_UnselectedTemplateOnWhiteWinsOverSelected()
+		public void UnselectedTemplateOnWhiteWinsOverSelected()
 		{
 			S.BackgroundColor = S.ColorBackground.White;
 			S.CurrentSkin = S.ColorForeground.Red;
@@ -125,7 +125,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void S3_MenuTemplatesGetFixedColours()
+		public void MenuTemplatesGetFixedColours()
 		{
 			AdvancedList list = List(13);
 			S.ApplySkin2templateMenu(list, 3, 4, 5);
@@ -144,7 +144,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void S4_WrittenChoiceIsReadBack()
+		public void WrittenChoiceIsReadBack()
 		{
 			S.CurrentSkin = S.ColorForeground.Red;
 			S.BackgroundColor = S.ColorBackground.White;
@@ -160,7 +160,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void S4_BadValuesAreSkippedAndAMissingFileKeepsValues()
+		public void BadValuesAreSkippedAndAMissingFileKeepsValues()
 		{
 			S.ReadFromFile();
 			Assert.Equal(S.ColorForeground.Blue, S.CurrentSkin);

@@ -87,7 +87,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V1_AboutShowsTheVersionAndOkReturnsToTheOwner()
+		public void AboutShowsTheVersionAndOkReturnsToTheOwner()
 		{
 			_about.Show();
 			Assert.Equal("Ver 1.2.0 (2026-01-05)", Ui.Get<Label>(_about, "lblVersionNo").Text);
@@ -110,7 +110,7 @@ namespace Peldalio.Modules.Tests
 		[Theory]
 		[InlineData(Cache.LanguageSelection.English, "Opening webpage...")]
 		[InlineData(Cache.LanguageSelection.Norwegian, "Åpner websiden...")]
-		public void V2_LinkOpensTheWebPage(Cache.LanguageSelection language, string status)
+		public void LinkOpensTheWebPage(Cache.LanguageSelection language, string status)
 		{
 			string browser = Ui.RepoPath("stubs/Browser");
 			string record = Path.Combine(browser, "opened.txt");
@@ -129,7 +129,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V3_SameVersionAsThePortalIsTheLatest()
+		public void SameVersionAsThePortalIsTheLatest()
 		{
 			frmMainmenu menu = CheckUpdates();
 			Assert.Equal("You have latest version", Heading(menu));
@@ -144,7 +144,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V3_NewerVersionListsTheChangesAndBackReturns()
+		public void NewerVersionListsTheChangesAndBackReturns()
 		{
 			Cache.VersionNo = "1.0.0";
 			frmMainmenu menu = CheckUpdates();
@@ -162,7 +162,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V4_UnreachablePortalFailsTheCheck()
+		public void UnreachablePortalFailsTheCheck()
 		{
 			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Portal.FreePort());
 			frmMainmenu menu = CheckUpdates();
@@ -172,7 +172,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V5_UpgradeDownloadsAndStartsTheInstaller()
+		public void UpgradeDownloadsAndStartsTheInstaller()
 		{
 			File.Delete(Downloads + "Installed.txt");
 			Cache.VersionNo = "1.0.0";
@@ -222,7 +222,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V5_BackAbortsTheDownload()
+		public void BackAbortsTheDownload()
 		{
 			// Back before the download starts: it never starts.
 			TcpListener idle = new TcpListener(IPAddress.Loopback, 0);
@@ -247,7 +247,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V5_DownloadCutShortFails()
+		public void DownloadCutShortFails()
 		{
 			TcpListener portal = CutPortal(true);
 			frmUpdater updater = Updater(new Form());
@@ -256,7 +256,7 @@ namespace Peldalio.Modules.Tests
 		}
 
 		[Fact]
-		public void V6_YesNoQuestion()
+		public void YesNoQuestion()
 		{
 			frmMainmenu menu = new frmMainmenu();
 			menu.MessageboxYesNo_show("Delete", "Sure?", "Delete all?");
