@@ -190,13 +190,22 @@ namespace Peldalio.Modules.Tests
 		}
 
 		/// <summary>
+		/// Listens on a free loopback port and points the portal's address at it.
+		/// </summary>
+		private static TcpListener Listen()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+			return listener;
+		}
+
+		/// <summary>
 		/// A portal that sends the first 2 kb of a 1 MB CAB, then nothing, or closes the connection.
 		/// </summary>
 		private static TcpListener CutPortal(bool close)
 		{
-			TcpListener portal = new TcpListener(IPAddress.Loopback, 0);
-			portal.Start();
-			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)portal.LocalEndpoint).Port);
+			TcpListener portal = Listen();
 			portal.BeginAcceptTcpClient(result =>
 			{
 				TcpClient client = portal.EndAcceptTcpClient(result);
@@ -225,9 +234,7 @@ namespace Peldalio.Modules.Tests
 		public void BackAbortsTheDownload()
 		{
 			// Back before the download starts: it never starts.
-			TcpListener idle = new TcpListener(IPAddress.Loopback, 0);
-			idle.Start();
-			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)idle.LocalEndpoint).Port);
+			TcpListener idle = Listen();
 			Ui.Menu(Updater(new Form()), "mnuLeft");
 			Stopwatch watch = Stopwatch.StartNew();
 			Ui.Pump(() => watch.ElapsedMilliseconds > 500);
